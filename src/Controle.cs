@@ -100,14 +100,14 @@ public class Controle : MonoBehaviour
 		if (lado == 2)
 		{
 			// Checked before the side 1 test so a flip made here is not undone in the same frame.
-			if (! (GameObject.FindWithTag("anjo").transform.localPosition.x >= posIniciais[1] - 4f))
+			if (! (GameObject.FindWithTag("anjo").transform.localPosition.x <= posIniciais[1] + 4f))
 			{
 				lado = 1;
 			}
 		}
 		if (lado == 1)
 		{
-			if (! (GameObject.FindWithTag("anjo").transform.localPosition.x <= posIniciais[1] + 4f))
+			if (! (GameObject.FindWithTag("anjo").transform.localPosition.x >= posIniciais[1] - 4f))
 			{
 				lado = 2;
 			}
