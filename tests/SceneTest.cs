@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -32,5 +33,22 @@ public abstract class SceneTest
 				update();
 			}
 		}
+	}
+
+	/// <summary>What the scripts print while the action runs.</summary>
+	protected static string Printed(Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return printed.ToString();
 	}
 }
