@@ -32,9 +32,11 @@ Attach<Particles>("Particles").particles = particula;
 Waterr water = Attach<Waterr>("Water");
 water.useOriginal = true;
 water.Height = 0.5f;
-((MeshFilter) water.gameObject.AddComponent(typeof(MeshFilter))).mesh = Grid();
+Mesh waterMesh = Grid();
+((MeshFilter) water.gameObject.AddComponent(typeof(MeshFilter))).mesh = waterMesh;
 Waterr1 water1 = Attach<Waterr1>("Water1");
-((MeshFilter) water1.gameObject.AddComponent(typeof(MeshFilter))).mesh = Grid();
+Mesh water1Mesh = Grid();
+((MeshFilter) water1.gameObject.AddComponent(typeof(MeshFilter))).mesh = water1Mesh;
 GUIText texto = (GUIText) new GameObject("Texto").AddComponent(typeof(GUIText));
 water1.texto = texto;
 water1.water = water1.gameObject;
@@ -72,15 +74,14 @@ while ((line = Console.ReadLine()) != null)
 				Call(script, "Update");
 			}
 		}
-		Input.keyDown = KeyCode.None;
 		foreach (GameObject o in new[] { anjo, mo, cenario, raio1, raio2, all, look.gameObject, cloud.gameObject, cube.gameObject })
 		{
 			Quaternion r = o.transform.rotation;
 			Console.WriteLine($"{o.name}: position {o.transform.position} scale {o.transform.localScale} rotation ({r.x}, {r.y}, {r.z}, {r.w})");
 		}
 		Console.WriteLine($"Particles: {GameObject.FindGameObjectsWithTag("particula").Length} spawned");
-		Console.WriteLine($"Water: vertex 0 height {((MeshFilter) water.GetComponent(typeof(MeshFilter))).mesh.vertices[0].y}");
-		Console.WriteLine($"Water1: vertex 0 height {((MeshFilter) water1.GetComponent(typeof(MeshFilter))).mesh.vertices[0].y}");
+		Console.WriteLine($"Water: vertex 0 height {waterMesh.vertices[0].y}");
+		Console.WriteLine($"Water1: vertex 0 height {water1Mesh.vertices[0].y}");
 		Console.WriteLine($"Texto: {texto.text}");
 	}
 	else if (words.Length == 3)

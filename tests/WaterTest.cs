@@ -12,6 +12,13 @@ public class WaterTest : SceneTest
 		return (T) plane.AddComponent(typeof(T));
 	}
 
+	private static Waterr1 TiltWater(params Vector3[] rest)
+	{
+		Waterr1 water = Water<Waterr1>(rest);
+		water.texto = (GUIText) new GameObject("texto").AddComponent(typeof(GUIText));
+		return water;
+	}
+
 	private static Vector3[] Vertices(Component water)
 	{
 		return ((MeshFilter) water.GetComponent(typeof(MeshFilter))).mesh.vertices;
@@ -49,8 +56,7 @@ public class WaterTest : SceneTest
 	[Fact]
 	public void TiltWaterSpeedsUpBendsInBandsAndShowsItsReadout()
 	{
-		Waterr1 water = Water<Waterr1>(new Vector3(3, 0, 0), new Vector3(-3, 0, 1), new Vector3(0, 0, 2));
-		water.texto = new GameObject("texto").AddComponent(typeof(GUIText)) as GUIText;
+		Waterr1 water = TiltWater(new Vector3(3, 0, 0), new Vector3(-3, 0, 1), new Vector3(0, 0, 2));
 		water.testeee = -0.01f;
 		water.Start();
 		Frames(2, water.Update);
@@ -71,8 +77,7 @@ public class WaterTest : SceneTest
 	[Fact]
 	public void TiltWaterSlowsForGoodOncePastNovoInicio()
 	{
-		Waterr1 water = Water<Waterr1>(new Vector3(0, 0, 0));
-		water.texto = new GameObject("texto").AddComponent(typeof(GUIText)) as GUIText;
+		Waterr1 water = TiltWater(new Vector3(0, 0, 0));
 		water.testeee = 0.05f;
 		water.Start();
 		Frames(61, water.Update);
