@@ -13,6 +13,7 @@ CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 Screen.width = 800;
 Screen.height = 480;
+Time.deltaTime = 1f / 60;
 
 GameObject anjo = Place("anjo", "anjo", 0, 1, 0);
 GameObject mo = Place("mo", "mo", 0, -1, 2);
@@ -65,7 +66,6 @@ while ((line = Console.ReadLine()) != null)
 	{
 		for (int frame = int.Parse(words[1]); frame > 0; frame--)
 		{
-			Time.deltaTime = 1f / 60;
 			Time.time += Time.deltaTime;
 			Input.keyDown = key;
 			key = KeyCode.None;
