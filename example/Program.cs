@@ -73,6 +73,7 @@ while ((line = Console.ReadLine()) != null)
 			{
 				Call(script, "Update");
 			}
+			Scene.EndFrame();
 		}
 		foreach (GameObject o in new[] { anjo, mo, cenario, raio1, raio2, all, look.gameObject, cloud.gameObject, cube.gameObject })
 		{

@@ -53,9 +53,9 @@ public class Waterr : MonoBehaviour
 		}
 		mesh.vertices = vertices;
 		mesh.RecalculateNormals();
-		// Destroy takes effect at the end of the frame, so the lookup still finds the old collider
-		// and a fresh one is added only on a later frame.
-		UnityEngine.Object.Destroy((MeshCollider) GetComponent(typeof(MeshCollider)));
+		// DestroyImmediate takes the old collider off at once, so the lookup finds none and a fresh
+		// trigger is added every frame.
+		UnityEngine.Object.DestroyImmediate((MeshCollider) GetComponent(typeof(MeshCollider)));
 		MeshCollider meshbeheno = (MeshCollider) GetComponent(typeof(MeshCollider));
 		if (meshbeheno == null)
 		{

@@ -127,7 +127,6 @@ public class Waterr1 : MonoBehaviour
 			{
 				vertices[vertex].y = 2;
 			}
-			vertices[vertex] = vert;
 			// Vertices with x of -5 or more are tilted: each band is raised or lowered by rotacao,
 			// and the side bands bend with x squared.
 			if (! (vertices[vertex].x < - 5))
@@ -193,7 +192,7 @@ public class Waterr1 : MonoBehaviour
 		}
 		mesh.vertices = vertices;
 		mesh.RecalculateNormals();
-		UnityEngine.Object.Destroy((MeshCollider) GetComponent(typeof(MeshCollider)));
+		UnityEngine.Object.DestroyImmediate((MeshCollider) GetComponent(typeof(MeshCollider)));
 		MeshCollider meshbeheno = (MeshCollider) GetComponent(typeof(MeshCollider));
 		if (meshbeheno == null)
 		{

@@ -13,6 +13,16 @@ namespace UnityEngine
 	public static class Scene
 	{
 		public static readonly List<GameObject> objects = new List<GameObject>();
+
+		/// <summary>What Destroy marked during the frame.</summary>
+		internal static readonly List<Object> destroyed = new List<Object>();
+
+		/// <summary>The frame's end, as the engine keeps it: what Destroy marked goes now.</summary>
+		public static void EndFrame()
+		{
+			destroyed.ForEach(Object.DestroyImmediate);
+			destroyed.Clear();
+		}
 	}
 
 	public class Object
@@ -28,8 +38,14 @@ namespace UnityEngine
 			return copy;
 		}
 
-		/// <summary>Takes a component off its GameObject, or a GameObject out of the scene.</summary>
+		/// <summary>As in the engine, the object goes only at the frame's end (Scene.EndFrame).</summary>
 		public static void Destroy(Object obj)
+		{
+			Scene.destroyed.Add(obj);
+		}
+
+		/// <summary>Takes a component off its GameObject, or a GameObject out of the scene, at once.</summary>
+		public static void DestroyImmediate(Object obj)
 		{
 			if (obj is Component component)
 			{

@@ -22,7 +22,7 @@ public abstract class SceneTest
 		return (T) new GameObject(typeof(T).Name) { tag = tag }.AddComponent(typeof(T));
 	}
 
-	/// <summary>Frames of 1/60 s: time advances, then each script's Update runs.</summary>
+	/// <summary>Frames of 1/60 s: time advances, each script's Update runs, then the frame ends.</summary>
 	protected static void Frames(int count, params Action[] updates)
 	{
 		for (int frame = 0; frame < count; frame++)
@@ -32,6 +32,7 @@ public abstract class SceneTest
 			{
 				update();
 			}
+			Scene.EndFrame();
 		}
 	}
 

@@ -24,6 +24,12 @@ public class WaterTest : SceneTest
 		return ((MeshFilter) water.GetComponent(typeof(MeshFilter))).mesh.vertices;
 	}
 
+	/// <summary>The collider that the water rebuilt, there at the frame's end.</summary>
+	private static bool HasTrigger(Component water)
+	{
+		return ((MeshCollider) water.GetComponent(typeof(MeshCollider)))?.isTrigger == true;
+	}
+
 	private static double Wave(float t, float speed, float a, float b, float height)
 	{
 		return Math.Sin(t * speed + a + b) * height;
@@ -40,7 +46,9 @@ public class WaterTest : SceneTest
 		float t = 2f / 60;
 		Assert.Equal(0.5 + Wave(t, 1, 1, 2.5f, 10), Vertices(water)[0].y, 4);
 		Assert.Equal(Wave(t, 1, -3, 1, 10), Vertices(water)[1].y, 4);
-		Assert.True(((MeshCollider) water.GetComponent(typeof(MeshCollider))).isTrigger);
+		Assert.True(HasTrigger(water));
+		Printed(() => Frames(1, water.Update));
+		Assert.True(HasTrigger(water));
 	}
 
 	[Fact]
@@ -60,6 +68,7 @@ public class WaterTest : SceneTest
 		water.testeee = -0.01f;
 		water.Start();
 		Frames(2, water.Update);
+		Assert.True(HasTrigger(water));
 		Assert.Equal("aceleração : -0.01 speed : 3.5", water.texto.text);
 		double eased = -0.01 / 60;
 		eased += (-0.01 - eased) / 60;
