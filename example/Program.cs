@@ -28,7 +28,7 @@ cloud.transform.position = new Vector3(20.5f, 6, 10);
 Cube cube = Attach<Cube>("Cube");
 cube.speed = 2;
 GameObject particula = Place("particula", "particula", 0, 0, 0);
-UnityEngine.Object.Destroy(particula);
+UnityEngine.Object.DestroyImmediate(particula);
 Attach<Particles>("Particles").particles = particula;
 Waterr water = Attach<Waterr>("Water");
 water.useOriginal = true;

@@ -7,7 +7,7 @@ public class ParticlesTest : SceneTest
 	public void SixteenCopiesOneAFrameInARow()
 	{
 		GameObject prefab = new GameObject("particula") { tag = "particula" };
-		UnityEngine.Object.Destroy(prefab);
+		UnityEngine.Object.DestroyImmediate(prefab);
 		Particles particles = Add<Particles>();
 		particles.particles = prefab;
 		particles.Start();
