@@ -13,9 +13,8 @@ public class Clouds : MonoBehaviour
 		// Once past x 20.1 the cloud jumps back to x -25, so clouds loop across the sky.
 		if (! (transform.position.x <= 20.1f))
 		{
-			float x;
 			Vector3 _position_ = transform.position;
-			_position_.x = x = - 25f;
+			_position_.x = - 25f;
 			transform.position = _position_;
 		}
 	}

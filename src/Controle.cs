@@ -72,27 +72,23 @@ public class Controle : MonoBehaviour
 			yAce = Mathf.Clamp(yAce, - 0.1f, 0.04f);
 			rotacao.x = xAce * 1f;
 			rotacao.y = yAce * 1f;
-			float y;
 			Quaternion _localRotation_ = all.transform.localRotation;
 			// Writes raw quaternion components, not Euler angles; the small clamped values keep
 			// this a slight turn.
-			_localRotation_.y = y = rotacao.x;
+			_localRotation_.y = rotacao.x;
 			all.transform.localRotation = _localRotation_;
-			float x;
 			Quaternion _localRotation_2 = all.transform.localRotation;
-			_localRotation_2.x = x = rotacao.y;
+			_localRotation_2.x = rotacao.y;
 			all.transform.localRotation = _localRotation_2;
 		}
 		else
 		{
 			// With tilt off the view is pulled straight back to no x or y turn.
-			float y;
 			Quaternion _localRotation_3 = all.transform.localRotation;
-			_localRotation_3.y = y = 0;
+			_localRotation_3.y = 0;
 			all.transform.localRotation = _localRotation_3;
-			float x;
 			Quaternion _localRotation_4 = all.transform.localRotation;
-			_localRotation_4.x = x = 0;
+			_localRotation_4.x = 0;
 			all.transform.localRotation = _localRotation_4;
 		}
 		// The anjo object may travel at most 4 units either side of its start x; crossing a bound
@@ -123,44 +119,36 @@ public class Controle : MonoBehaviour
 				// Each layer uses its own speed offset (+0.15, 0, -0.22, +0.22) and scale rate
 				// (velo/40, /50, /42) so layers drift at different rates, giving depth.
 				GameObject.FindWithTag("mo").transform.Translate((velo + 0.15f) * Time.deltaTime * 1, 0, 0);
-				float x;
 				Vector3 _localScale_ = GameObject.FindWithTag("mo").transform.localScale;
-				_localScale_.x = x = GameObject.FindWithTag("mo").transform.localScale.x + Time.deltaTime * (velo / 40);
+				_localScale_.x = GameObject.FindWithTag("mo").transform.localScale.x + Time.deltaTime * (velo / 40);
 				GameObject.FindWithTag("mo").transform.localScale = _localScale_;
 				
-				float z;
 				Vector3 _localScale_2 = GameObject.FindWithTag("mo").transform.localScale;
-				_localScale_2.z = z = GameObject.FindWithTag("mo").transform.localScale.z + Time.deltaTime * (velo / 40);
+				_localScale_2.z = GameObject.FindWithTag("mo").transform.localScale.z + Time.deltaTime * (velo / 40);
 				GameObject.FindWithTag("mo").transform.localScale = _localScale_2;
 				GameObject.FindWithTag("anjo").transform.Translate(velo * Time.deltaTime * 1, 0, 0);
-				float x2;
 				Vector3 _localScale_3 = GameObject.FindWithTag("anjo").transform.localScale;
-				_localScale_3.x = x2 = GameObject.FindWithTag("anjo").transform.localScale.x + Time.deltaTime * (velo / 50);
+				_localScale_3.x = GameObject.FindWithTag("anjo").transform.localScale.x + Time.deltaTime * (velo / 50);
 				GameObject.FindWithTag("anjo").transform.localScale = _localScale_3;
-				float z2;
 				Vector3 _localScale_4 = GameObject.FindWithTag("anjo").transform.localScale;
-				_localScale_4.z = z2 = GameObject.FindWithTag("anjo").transform.localScale.z + Time.deltaTime * (velo / 50);
+				_localScale_4.z = GameObject.FindWithTag("anjo").transform.localScale.z + Time.deltaTime * (velo / 50);
 				GameObject.FindWithTag("anjo").transform.localScale = _localScale_4;
 				// With velo below 0.22 the scenery moves against the others.
 				GameObject.FindWithTag("cenario").transform.Translate((velo - 0.22f) * Time.deltaTime * 1, 0, 0);
 				// Expects at least two objects tagged raio; fewer throws an index error.
 				GameObject.FindGameObjectsWithTag("raio")[0].transform.Translate((velo + 0.22f) * Time.deltaTime * 1, 0, 0);
-				float x3;
 				Vector3 _localScale_5 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale;
-				_localScale_5.x = x3 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.x + Time.deltaTime * (velo / 42);
+				_localScale_5.x = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.x + Time.deltaTime * (velo / 42);
 				GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale = _localScale_5;
-				float z3;
 				Vector3 _localScale_6 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale;
-				_localScale_6.z = z3 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.z + Time.deltaTime * (velo / 42);
+				_localScale_6.z = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.z + Time.deltaTime * (velo / 42);
 				GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale = _localScale_6;
 				GameObject.FindGameObjectsWithTag("raio")[1].transform.Translate((velo + 0.22f) * Time.deltaTime * 1, 0, 0);
-				float x4;
 				Vector3 _localScale_7 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale;
-				_localScale_7.x = x4 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.x + Time.deltaTime * (velo / 42);
+				_localScale_7.x = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.x + Time.deltaTime * (velo / 42);
 				GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale = _localScale_7;
-				float z4;
 				Vector3 _localScale_8 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale;
-				_localScale_8.z = z4 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.z + Time.deltaTime * (velo / 42);
+				_localScale_8.z = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.z + Time.deltaTime * (velo / 42);
 				GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale = _localScale_8;
 			}
 		}
@@ -172,42 +160,34 @@ public class Controle : MonoBehaviour
 				return ;
 			}
 			GameObject.FindWithTag("mo").transform.Translate(- (velo + 0.15f) * Time.deltaTime * 1, 0, 0);
-			float x5;
 			Vector3 _localScale_9 = GameObject.FindWithTag("mo").transform.localScale;
-			_localScale_9.x = x5 = GameObject.FindWithTag("mo").transform.localScale.x - Time.deltaTime * (velo / 40);
+			_localScale_9.x = GameObject.FindWithTag("mo").transform.localScale.x - Time.deltaTime * (velo / 40);
 			GameObject.FindWithTag("mo").transform.localScale = _localScale_9;
 			
-			float z5;
 			Vector3 _localScale_10 = GameObject.FindWithTag("mo").transform.localScale;
-			_localScale_10.z = z5 = GameObject.FindWithTag("mo").transform.localScale.z - Time.deltaTime * (velo / 40);
+			_localScale_10.z = GameObject.FindWithTag("mo").transform.localScale.z - Time.deltaTime * (velo / 40);
 			GameObject.FindWithTag("mo").transform.localScale = _localScale_10;
 			GameObject.FindWithTag("anjo").transform.Translate(- velo * Time.deltaTime * 1, 0, 0);
-			float x6;
 			Vector3 _localScale_11 = GameObject.FindWithTag("anjo").transform.localScale;
-			_localScale_11.x = x6 = GameObject.FindWithTag("anjo").transform.localScale.x - Time.deltaTime * (velo / 50);
+			_localScale_11.x = GameObject.FindWithTag("anjo").transform.localScale.x - Time.deltaTime * (velo / 50);
 			GameObject.FindWithTag("anjo").transform.localScale = _localScale_11;
-			float z6;
 			Vector3 _localScale_12 = GameObject.FindWithTag("anjo").transform.localScale;
-			_localScale_12.z = z6 = GameObject.FindWithTag("anjo").transform.localScale.z - Time.deltaTime * (velo / 50);
+			_localScale_12.z = GameObject.FindWithTag("anjo").transform.localScale.z - Time.deltaTime * (velo / 50);
 			GameObject.FindWithTag("anjo").transform.localScale = _localScale_12;
 			GameObject.FindWithTag("cenario").transform.Translate(- (velo - 0.22f) * Time.deltaTime * 1, 0, 0);
 			GameObject.FindGameObjectsWithTag("raio")[0].transform.Translate(- (velo + 0.22f) * Time.deltaTime * 1, 0, 0);
-			float x7;
 			Vector3 _localScale_13 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale;
-			_localScale_13.x = x7 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.x - Time.deltaTime * (velo / 42);
+			_localScale_13.x = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.x - Time.deltaTime * (velo / 42);
 			GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale = _localScale_13;
-			float z7;
 			Vector3 _localScale_14 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale;
-			_localScale_14.z = z7 = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.z - Time.deltaTime * (velo / 42);
+			_localScale_14.z = GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale.z - Time.deltaTime * (velo / 42);
 			GameObject.FindGameObjectsWithTag("raio")[0].transform.localScale = _localScale_14;
 			GameObject.FindGameObjectsWithTag("raio")[1].transform.Translate(- (velo + 0.22f) * Time.deltaTime * 1, 0, 0);
-			float x8;
 			Vector3 _localScale_15 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale;
-			_localScale_15.x = x8 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.x - Time.deltaTime * (velo / 42);
+			_localScale_15.x = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.x - Time.deltaTime * (velo / 42);
 			GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale = _localScale_15;
-			float z8;
 			Vector3 _localScale_16 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale;
-			_localScale_16.z = z8 = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.z - Time.deltaTime * (velo / 42);
+			_localScale_16.z = GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale.z - Time.deltaTime * (velo / 42);
 			GameObject.FindGameObjectsWithTag("raio")[1].transform.localScale = _localScale_16;
 		}
 	}
@@ -263,17 +243,15 @@ public class Controle : MonoBehaviour
 	{
 		if (lado == "1")
 		{
-			float x;
 			Vector3 _localScale_ = all.transform.localScale;
-			_localScale_.x = x = 1f;
+			_localScale_.x = 1f;
 			all.transform.localScale = _localScale_;
 			PlayerPrefs.SetInt("lado", 1);
 		}
 		if (lado == "2")
 		{
-			float x2;
 			Vector3 _localScale_2 = all.transform.localScale;
-			_localScale_2.x = x2 = - 1f;
+			_localScale_2.x = - 1f;
 			all.transform.localScale = _localScale_2;
 			PlayerPrefs.SetInt("lado", 2);
 		}

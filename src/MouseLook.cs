@@ -88,39 +88,33 @@ public class MouseLook : MonoBehaviour
 			// Turn rate grows with the touch distance from screen center; at sensitivity 400 a
 			// touch 200 px off center turns 0.5 degrees per frame.
 			transform.Rotate(1 * (yTouch - alturaTela / 2) / sensitivy, 1 * (xTouch - larguraTela / 2) / sensitivy, 0);
-			float z = 0;
 			Quaternion _localRotation_ = transform.localRotation;
-			float z2;
 			// Roll is zeroed after each turn so combined pitch and yaw do not tilt the horizon.
-			_localRotation_.z = z2 = z;
+			_localRotation_.z = 0;
 			transform.localRotation = _localRotation_;
 			// Quaternion y is held within -0.2..+0.1 of its start and x within ±0.1.
 			if (! (transform.rotation.y < limitesCam.y + 0.1f))
 			{
-				float y;
 				Quaternion _rotation_ = transform.rotation;
-				_rotation_.y = y = limitesCam.y + 0.1f;
+				_rotation_.y = limitesCam.y + 0.1f;
 				transform.rotation = _rotation_;
 			}
 			if (! (transform.rotation.y > limitesCam.y - 0.2f))
 			{
-				float y2;
 				Quaternion _rotation_2 = transform.rotation;
-				_rotation_2.y = y2 = limitesCam.y - 0.2f;
+				_rotation_2.y = limitesCam.y - 0.2f;
 				transform.rotation = _rotation_2;
 			}
 			if (! (transform.rotation.x < limitesCam.x + 0.1f))
 			{
-				float x;
 				Quaternion _rotation_3 = transform.rotation;
-				_rotation_3.x = x = limitesCam.x + 0.1f;
+				_rotation_3.x = limitesCam.x + 0.1f;
 				transform.rotation = _rotation_3;
 			}
 			if (! (transform.rotation.x > limitesCam.x - 0.1f))
 			{
-				float x2;
 				Quaternion _rotation_4 = transform.rotation;
-				_rotation_4.x = x2 = limitesCam.x - 0.1f;
+				_rotation_4.x = limitesCam.x - 0.1f;
 				transform.rotation = _rotation_4;
 			}
 		}
