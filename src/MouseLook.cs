@@ -54,30 +54,23 @@ public class MouseLook : MonoBehaviour
 	/// </summary>
 	public virtual  void recebeX(string x)
 	{
-		float xxx = default(float);
-		xxx = UnityBuiltins.parseFloat(x);
-		xTouch = (int) Mathf.Floor(xxx);
+		xTouch = (int) Mathf.Floor(UnityBuiltins.parseFloat(x));
 	}
 	
 	public virtual  void recebeY(string y)
 	{
-		float yyy = default(float);
-		yyy = UnityBuiltins.parseFloat(y);
-		yTouch = (int) Mathf.Floor(yyy);
+		yTouch = (int) Mathf.Floor(UnityBuiltins.parseFloat(y));
 	}
 	
 	public virtual  void perform(string boo)
 	{
-		int kkk = default(int);
 		if (boo == "1")
 		{
-			kkk = 1;
-			execute = kkk;
+			execute = 1;
 		}
 		if (boo == "2")
 		{
-			kkk = 2;
-			execute = kkk;
+			execute = 2;
 		}
 	}
 	
