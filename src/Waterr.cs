@@ -56,11 +56,11 @@ public class Waterr : MonoBehaviour
 		// DestroyImmediate takes the old collider off at once, so the lookup finds none and a fresh
 		// trigger is added every frame.
 		UnityEngine.Object.DestroyImmediate((MeshCollider) GetComponent(typeof(MeshCollider)));
-		MeshCollider meshbeheno = (MeshCollider) GetComponent(typeof(MeshCollider));
-		if (meshbeheno == null)
+		MeshCollider meshCollider = (MeshCollider) GetComponent(typeof(MeshCollider));
+		if (meshCollider == null)
 		{
-			meshbeheno = (MeshCollider) gameObject.AddComponent(typeof(MeshCollider));
-			meshbeheno.isTrigger = true;
+			meshCollider = (MeshCollider) gameObject.AddComponent(typeof(MeshCollider));
+			meshCollider.isTrigger = true;
 		}
 	}
 	

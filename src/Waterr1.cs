@@ -193,11 +193,11 @@ public class Waterr1 : MonoBehaviour
 		mesh.vertices = vertices;
 		mesh.RecalculateNormals();
 		UnityEngine.Object.DestroyImmediate((MeshCollider) GetComponent(typeof(MeshCollider)));
-		MeshCollider meshbeheno = (MeshCollider) GetComponent(typeof(MeshCollider));
-		if (meshbeheno == null)
+		MeshCollider meshCollider = (MeshCollider) GetComponent(typeof(MeshCollider));
+		if (meshCollider == null)
 		{
-			meshbeheno = (MeshCollider) gameObject.AddComponent(typeof(MeshCollider));
-			meshbeheno.isTrigger = true;
+			meshCollider = (MeshCollider) gameObject.AddComponent(typeof(MeshCollider));
+			meshCollider.isTrigger = true;
 		}
 	}
 	
