@@ -62,21 +62,21 @@ public class MouseLook : MonoBehaviour
 		yTouch = (int) Mathf.Floor(UnityBuiltins.parseFloat(y));
 	}
 	
-	public virtual  void perform(string boo)
+	public virtual  void perform(string mode)
 	{
-		if (boo == "1")
+		if (mode == "1")
 		{
 			execute = 1;
 		}
-		if (boo == "2")
+		if (mode == "2")
 		{
 			execute = 2;
 		}
 	}
 	
-	public virtual  void MoveCamera(string boo)
+	public virtual  void MoveCamera(string mode)
 	{
-		if (boo == "1")
+		if (mode == "1")
 		{
 			// Turn rate grows with the touch distance from screen center; at sensitivity 400 a
 			// touch 200 px off center turns 0.5 degrees per frame.
